@@ -83,7 +83,7 @@ namespace A_Interfaces
             public bool MoveNext()
             {
                 crt += 1;
-                if (crt < 3)
+                if (crt < oh.objectsheld.Length)
                     return true;
                 else return false;
 
